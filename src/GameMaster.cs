@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.SceneManagement;
-using DataHog;
+using static DataHog;
 using UnityEngine.UI;
 
 public class GameMaster : MonoBehaviour

@@ -1,4 +1,4 @@
-using DataHog;
+using static DataHog;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
