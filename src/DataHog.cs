@@ -555,9 +555,8 @@ public class DataHog : MonoBehaviour
     /*------------------------------------RESET PLAYERINFO-----------------------------------------*/
     public void ResetData()
     {
-        // Writes a fresh record to the save file. Values held on this object are not changed, so a
-        // later Save() writes back whatever progress is still in memory unless the caller clears
-        // it too.
+        // Writes a fresh record to the save file, keeping the music and controls settings, then
+        // loads it back so the values held on this object match the file.
         PlayerData data = new PlayerData();
 
         // A new PlayerData may already hold these values. The explicit zero tries and false
@@ -662,8 +661,8 @@ public class DataHog : MonoBehaviour
         data.lv98Tries = 0;
         data.lv99Tries = 0;
         data.lv100Tries = 0;
-        // musicOn and controls are not set here, so after a reset they take PlayerData's initial
-        // values.
+        data.musicOn = musicOn;
+        data.controls = controls;
         data.lv1Completed = false;
         data.lv2Completed = false;
         data.lv3Completed = false;
@@ -768,5 +767,6 @@ public class DataHog : MonoBehaviour
         // Overwrites the same file that Save writes and Load reads, so the next Load returns this
         // reset record.
         File.WriteAllText(Application.persistentDataPath + "/playerInfo.dat", JsonUtility.ToJson(data));
+        Load();
     }
 }

@@ -299,14 +299,13 @@ public class GameMaster : MonoBehaviour
     }
 
     /// <summary>
-    /// Levels 10, 20, and so on up to 90 end a block of ten and return to level select. Every other
+    /// Levels 10, 20, and so on up to 100 end a block of ten and return to level select. Every other
     /// level loads the next build index, so scenes must be ordered by level in the build settings.
-    /// Level 100 is not in the list, so it tries to load the scene after it.
     /// </summary>
     IEnumerator NextLevel()
     {
         yield return new WaitForSeconds(2f);
-        if (sceneIndex != 10 && sceneIndex != 20 && sceneIndex != 30 && sceneIndex != 40 && sceneIndex != 50 && sceneIndex != 60 && sceneIndex != 70 && sceneIndex != 80 && sceneIndex != 90)
+        if (sceneIndex != 10 && sceneIndex != 20 && sceneIndex != 30 && sceneIndex != 40 && sceneIndex != 50 && sceneIndex != 60 && sceneIndex != 70 && sceneIndex != 80 && sceneIndex != 90 && sceneIndex != 100)
         {
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
         }
