@@ -26,15 +26,11 @@ namespace UnityEngine
             {
                 Engine.Remove(gameObject);
             }
-            else if (obj is Component component)
-            {
-                component.gameObject.components.Remove(component);
-            }
         }
 
         public static void DontDestroyOnLoad(Object target)
         {
-            (target as GameObject ?? (target as Component)?.gameObject).persistent = true;
+            ((GameObject)target).persistent = true;
         }
     }
 
@@ -119,7 +115,6 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 position { get; set; }
         public Transform parent { get; private set; }
-        public int childCount => children.Count;
 
         public Transform GetChild(int index) => children[index];
 
