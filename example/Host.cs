@@ -102,7 +102,7 @@ public class Host
     }
 
     /// <summary>The screen: the scene, each active object with its state, then the GUI boxes of the last frame.</summary>
-    public static string Show()
+    static string Show()
     {
         StringWriter screen = new StringWriter();
         Scene scene = SceneManager.GetActiveScene();
