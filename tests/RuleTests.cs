@@ -105,7 +105,7 @@ public class RuleTests
     public void AfterAWinTheBlockEndReturnsToLevelSelect(int level, string next)
     {
         using Play play = new Play(store => Complete(store, 1, 90));
-        play.Open(level).Run("key left", "key right", "key escape", "wait 2", "wait 0.02");
+        play.Open(level).Run("key left", "key right", "wait 2", "wait 0.02");
         Assert.Equal(next, Scene);
         Assert.DoesNotContain("error", play.Output);
     }
