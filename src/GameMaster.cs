@@ -40,7 +40,7 @@ public class GameMaster : MonoBehaviour
     void Start()
     {
         pauseScreen.SetActive(false);
-        // Build indices 0 to 2 are not levels, so build index 3 maps to level 1. A scene at build
+        // Build indices 0 to 3 are not levels, so build index 4 maps to level 1. A scene at build
         // index 12 shows "Level 9" and reads and writes the lv9 fields.
         sceneIndex = SceneManager.GetActiveScene().buildIndex - 3;
         dataStorage.Load();
