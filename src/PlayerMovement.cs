@@ -191,18 +191,12 @@ public class PlayerMovement : MonoBehaviour {
 
         if (coll.gameObject.tag == "Teleport")
         {
-            GameObject teleport = coll.gameObject;
-
-            Teleport tele = teleport.gameObject.GetComponent<Teleport>();
-
-            tele.teleportPlayer();
+            coll.gameObject.GetComponent<Teleport>().teleportPlayer();
         }
 
         if (coll.gameObject.tag == "Switch")
         {
-            SwitchGate sG = coll.gameObject.GetComponent<SwitchGate>();
-
-            sG.unlockGate();
+            coll.gameObject.GetComponent<SwitchGate>().unlockGate();
         }
 
         
